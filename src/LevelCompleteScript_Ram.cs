@@ -77,8 +77,8 @@ public class LevelCompleteScript_Ram : MonoBehaviour
 		// exists. After level 10 the new balance relies on a later save or a normal quit.
 		PlayerPrefs.SetInt("playermoney",MenuScript_Ram.money);
 
-		// Level 10 is the last. Below it the counter is advanced here, so Replay and the upgrade
-		// screen see the next level, not the one just finished.
+		// Level 10 is the last. Below it the counter is advanced here, so the upgrade screen sees
+		// the next level; Replay loads LevelFailScript_Ram.resetLevel, the level just finished.
 		if(JControlledCar.currentlevel < 10)
 		{
 			showNext = true;

@@ -50,6 +50,8 @@ public class LevelSelectionScript_Ram : MonoBehaviour
 
         //AD MOB
         bannerView = new BannerView("YOUR_AD_UNIT_ID", AdSize.SmartBanner, AdPosition.Bottom); //-----add your id
+        bannerView.AdLoaded += HandleAdLoaded;
+        bannerView.AdFailedToLoad += HandleAdFailedToLoad;
 
         // Create an empty ad request.
         request = new AdRequest.Builder().Build();

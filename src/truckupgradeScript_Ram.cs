@@ -250,6 +250,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 						// The level name is built from JControlledCar.currentlevel, e.g. 3 gives
 						// "level3".
 						if (playbtn.GetScreenRect ().Contains (Input.mousePosition)) {
+								LevelFailScript_Ram.resetLevel = "level" + JControlledCar.currentlevel;
 								Application.LoadLevel ("level" + JControlledCar.currentlevel);
 						}
 

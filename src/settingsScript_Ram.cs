@@ -81,15 +81,15 @@ public class settingsScript_Ram : MonoBehaviour
 				soundofficon.transform.position = new Vector3(-0.56f,0.6f,0.2f);
 				soundonicon.transform.position = new Vector3(0.7f,0.45f,0.2f);
 				// mute.mute1 is the flag the pause menu reads to restore volume after pausing.
-				mute.mute1 = false;
-				AudioListener.volume = 1;
+				mute.mute1 = true;
+				AudioListener.volume = 0;
 			}
 			else if(soundonicon.GetScreenRect().Contains(Input.mousePosition))
 			{
 				soundofficon.transform.position = new Vector3(0.7f,0.45f,0.2f);
 				soundonicon.transform.position = new Vector3(-0.56f,0.6f,0.2f);
-				mute.mute1 = true;
-				AudioListener.volume = 0;
+				mute.mute1 = false;
+				AudioListener.volume = 1;
 			}
 			if(backbtn.GetScreenRect().Contains(Input.mousePosition))
 			{
@@ -103,6 +103,7 @@ public class settingsScript_Ram : MonoBehaviour
 				PlayerPrefs.SetInt("mc_unlocks",1);
 				PlayerPrefs.SetInt("sc_unlocks",1);
 				MenuScript_Ram.mc_unlocks = 1;
+				MenuScript_Ram.money = 0;
 				JControlledCar.currentlevel = 1;
 			}
 
