@@ -87,6 +87,8 @@ public class JobTests
 		Assert.Equal (1, PlayerPrefs.GetInt ("mc_unlocks"));
 		Play.Do ("tap backbtn");
 		Assert.Equal ("Menu", Application.loadedLevelName);
+		Play.Do ("load truckUpgrade", "wait 0.1");
+		Assert.Equal ("Money: $ 0", Play.Text ("PlayerMoney"));
 	}
 
 	[Fact]
