@@ -113,7 +113,7 @@ public class RuleTests
 	}
 
 	[Fact]
-	public void SteeringWheel_ClampsAt400AndReturnsAt220DegreesASecond ()
+	public void SteeringWheel_ClampsAt400_ReturnsAt220DegreesASecond_IsNotDrawnWithoutTheControls ()
 	{
 		Play.Fresh ("level1");
 		Play.Do ("wait 0.5", "drag 217 286 337 166 217 46 97 166 217 286 337 166 217 46 97 166");
@@ -122,6 +122,9 @@ public class RuleTests
 		Assert.Equal (-180, steerworking.wheelAngle, 0);
 		Play.Do ("wait 1");
 		Assert.Equal (0, steerworking.wheelAngle);
+		Play.Object ("controls").SetActive (false);
+		Play.Do ("wait 0.1");
+		Assert.DoesNotContain (GUI.drawn, d => d.texture != null);
 	}
 
 	[Fact]
