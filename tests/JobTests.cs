@@ -170,6 +170,7 @@ public class JobTests
 		Run (folder, "LevelComplete", "wait 1", "load LevelComplete", "wait 1", "load LevelComplete", "wait 1",
 			"load truckUpgrade", "wait 1.5", "tap arrowright", "tap buybtn", "quit");
 		string second = Run (folder, "Menu", "load truckUpgrade", "wait 1.5", "tap arrowright", "show", "quit");
+		Directory.Delete (folder, true);
 		Assert.Contains ("text PlayerMoney \"Money: $ 3500\"", second);
 		Assert.Contains ("text truckCost \"OWNED\"", second);
 	}

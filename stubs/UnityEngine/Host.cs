@@ -14,7 +14,7 @@ namespace UnityEngine
 		/// <summary>The objects of the loaded scene.</summary>
 		public static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour> ();
-		public const float frameTime = 1f / 60;
+		const float frameTime = 1f / 60;
 
 		class Routine { public MonoBehaviour owner; public IEnumerator steps; public double at; public long frame; }
 		static readonly List<Routine> routines = new List<Routine> ();

@@ -95,23 +95,18 @@ namespace UnityEngine
 		}
 		public static void SetInt (string key, int value) { Values[key] = value; }
 
-		public static void Save ()
-		{
-			List<string> lines = new List<string> ();
-			foreach (KeyValuePair<string, int> kv in Values)
-				lines.Add (kv.Key + "=" + kv.Value);
-			lines.Sort (StringComparer.Ordinal);
-			File.WriteAllLines (file, lines);
-		}
+		public static void Save () { File.WriteAllLines (file, Lines ()); }
 
 		/// <summary>Host side: what is set now, as key=value.</summary>
-		public static string Describe ()
+		public static string Describe () { return string.Join (" ", Lines ()); }
+
+		static List<string> Lines ()
 		{
 			List<string> lines = new List<string> ();
 			foreach (KeyValuePair<string, int> kv in Values)
 				lines.Add (kv.Key + "=" + kv.Value);
 			lines.Sort (StringComparer.Ordinal);
-			return string.Join (" ", lines);
+			return lines;
 		}
 	}
 
