@@ -21,9 +21,13 @@ public static class Commands
 				Debug.Log ("no GUITexture named " + w[1]);
 			else {
 				Vector2 at = target != null ? target.guiTexture.GetScreenRect ().center : new Vector2 (Number (w[1]), Number (w[2]));
-				mouse = new Vector3 (at.x, at.y, 0);
-				Frame (true, false, KeyCode.None);
-				Frame (false, true, KeyCode.None);
+				if (at.x < 0 || at.x > Screen.width || at.y < 0 || at.y > Screen.height)
+					Debug.Log ((target != null ? w[1] + " at " : "") + at + " is off the screen");
+				else {
+					mouse = new Vector3 (at.x, at.y, 0);
+					Frame (true, false, KeyCode.None);
+					Frame (false, true, KeyCode.None);
+				}
 			}
 			break;
 		case "drag":

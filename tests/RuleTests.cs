@@ -27,7 +27,8 @@ public class RuleTests
 		Assert.Equal ("Cost: $10000", Play.Text ("truckCost"));
 		Assert.False (Play.OnScreen ("buybtn"));
 		Assert.False (Play.OnScreen ("playbtn"));
-		Play.Do ("tap 1100 79");
+		Play.Do ("tap 1100 79", "tap buybtn");
+		Assert.Matches (@"buybtn at \(.*\) is off the screen", Play.Output);
 		Assert.Equal (5000, MenuScript_Ram.money);
 		Assert.False (MenuScript_Ram.truck2purchased);
 		Assert.Equal ("truck1", selectedBikeData.selectedbike);
