@@ -127,4 +127,9 @@ public class LevelFailScript_Ram : MonoBehaviour {
 		// Releases the ad once it is closed. The instance is not used again on this screen.
 		interstitial.Destroy();
 	}
+	void OnDestroy()
+	{
+		// Releases the ad when the screen is left before it loaded or closed.
+		interstitial.Destroy();
+	}
 }

@@ -100,8 +100,13 @@ public class pausescreen : MonoBehaviour
 		{
 		
 			MovementControlUp(Input.mousePosition);
-			// Resets the symbol on every release, wherever it happened.
+			// Resets the symbol and the menu buttons on every release, wherever it happened.
 			pausesymbol.pixelInset = new Rect(-Screen.width/32,-Screen.width/32,Screen.width/16,Screen.width/16);
+			resetBtn.pixelInset=new Rect(-(Screen.width*0.1f/2.0f),-(Screen.width*0.1f/2.0f),Screen.width*0.1f,Screen.width*0.1f);
+			continueBtn.pixelInset=new Rect(-(Screen.width*0.12f/2.0f),-(Screen.width*0.12f/2.0f),Screen.width*0.12f,Screen.width*0.12f);
+			mGamesBtn.pixelInset=new Rect(-(Screen.width*0.08f/2.0f),-(Screen.width*0.08f/2.0f),Screen.width*0.08f,Screen.width*0.08f);
+			homeBtn.pixelInset=new Rect(-(Screen.width*0.1f/2.0f),-(Screen.width*0.1f/2.0f),Screen.width*0.1f,Screen.width*0.1f);
+			audioBtn.pixelInset=new Rect(-(Screen.width*0.08f/2.0f),-(Screen.width*0.08f/2.0f),Screen.width*0.08f,Screen.width*0.08f);
 			
 		}
 	}

@@ -65,7 +65,7 @@ public class settingsScript_Ram : MonoBehaviour
 		if(!mute.mute1)
 			iTween.MoveTo(soundonicon.gameObject,iTween.Hash("x",-0.56f,"delay" , 1.0f,"easeType" , "easeOutBack"));
 		else
-			iTween.MoveTo(soundonicon.gameObject,iTween.Hash("x",0.16f,"delay" , 1.0f , "easeType" ,"easeOutBack"));
+			iTween.MoveTo(soundonicon.gameObject,iTween.Hash("x",0.7f,"y",0.45f,"delay" , 1.0f , "easeType" ,"easeOutBack"));
 
 
 	}

@@ -213,7 +213,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 								buybtn.transform.position = new Vector3 (1000f, 0.11f, 0.3f);
 						}
 						else if (MenuScript_Ram.money >= 35000) {
-								available_txt.transform.position = new Vector3 (0.14f, 0.016f, 0.3f);
+								available_txt.transform.position = new Vector3 (0.14f, 0.16f, 0.3f);
 								locked_txt.transform.position = new Vector3 (0f, 0.9f, -8.5f);
 								buybtn.transform.position = new Vector3 (0.86f, 0.11f, 0.3f);
 						} else {

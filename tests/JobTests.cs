@@ -73,9 +73,13 @@ public class JobTests
 	public void Settings_SoundIconMutesThenUnmutes_ResetClearsProgress ()
 	{
 		Play.Fresh ("Settings", money: 9000, unlocks: 5, level: 5);
-		Play.Do ("wait 3", "tap soundoff_icon");
+		Play.Do ("wait 3");
+		Rect icon = Play.Object ("soundoff_icon").guiTexture.GetScreenRect ();
+		Play.Do ("tap soundoff_icon");
 		Assert.True (mute.mute1);
 		Assert.Equal (0, AudioListener.volume);
+		Play.Do ("load Settings", "wait 3");
+		Assert.Equal (icon, Play.Object ("soundon").guiTexture.GetScreenRect ());
 		Play.Do ("tap soundon");
 		Assert.False (mute.mute1);
 		Assert.Equal (1, AudioListener.volume);

@@ -132,6 +132,7 @@ namespace UnityEngine
 		public static readonly List<Drawing> drawn = new List<Drawing> ();
 
 		public static void Label (Rect position, string text) { Draw (position, text, null); }
+		public static void Label (Rect position, string text, GUIStyle style) { Draw (position, text, null); }
 		public static void DrawTexture (Rect position, Texture2D image) { Draw (position, null, image); }
 
 		static void Draw (Rect position, string text, Texture2D image)
