@@ -13,16 +13,16 @@ public class pausescreen : MonoBehaviour
 	GUITexture bg;
 	public Color selectedOverColor;
 	public static pausescreen me;
-	GUITexture pausesymbol,timerbgg,pausebg;
+	GUITexture pausesymbol,timerbg,pausebg;
 	Vector3 resetBtnpos=new Vector3(190,130,0);
-	steerworking cc;
+	steerworking steeringWheel;
 
 	// Use this for initialization
 	void Start () 
 	{
 		// Holds the steering wheel script from the main camera so pausing can disable it and stop
 		// wheel input and drawing.
-		cc = Camera.main.GetComponent<steerworking>();
+		steeringWheel = Camera.main.GetComponent<steerworking>();
 		levelName = Application.loadedLevelName;
 
 		pausesymbol=GameObject.Find("pause").guiTexture;
@@ -32,9 +32,9 @@ public class pausescreen : MonoBehaviour
 		pausesymbol.pixelInset = new Rect(-Screen.width/32,-Screen.width/32,Screen.width/16,Screen.width/16);
 		pausesymbol.transform.position=new Vector3(0.95f,0.935f,1);
 
-		timerbgg=GameObject.Find("timerbg").guiTexture;
-		timerbgg.pixelInset=new Rect(0,0,Screen.width*0.17f,Screen.height*0.15f);
-		timerbgg.transform.position=new Vector3(0.46f,0.86f,10);
+		timerbg=GameObject.Find("timerbg").guiTexture;
+		timerbg.pixelInset=new Rect(0,0,Screen.width*0.17f,Screen.height*0.15f);
+		timerbg.transform.position=new Vector3(0.46f,0.86f,10);
 		
 		bg=GameObject.Find("bgfaded").guiTexture;
 		bg.pixelInset = new Rect(0,0,Screen.width*1.0f,Screen.height*1.0f);
@@ -85,7 +85,7 @@ public class pausescreen : MonoBehaviour
 				// restored on mouse up.
 				pausesymbol.pixelInset = new Rect(-Screen.width/30,-Screen.width/30,Screen.width/15,Screen.width/15);
 				this.gameObject.transform.position=new Vector3(0f,0,0);
-			cc.enabled = false;
+			steeringWheel.enabled = false;
 				// Freezing timeScale stops physics and FixedUpdate, but Update, input and OnGUI
 				// keep running, so the menu stays usable.
 				Time.timeScale = 0f;
@@ -193,7 +193,7 @@ public class pausescreen : MonoBehaviour
 			Time.timeScale = 1;
 			// Hides the menu again by moving it back off-screen and re-enables steering.
 			this.gameObject.transform.position=new Vector3(-5f,0,0);
-			cc.enabled = true;
+			steeringWheel.enabled = true;
 			if(!mute.mute1){
 				AudioListener.volume=1;
 			}else{
