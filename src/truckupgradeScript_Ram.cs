@@ -8,7 +8,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 {
 		GUITexture background;
 		GUITexture title;
-		GUITexture arrow_rit;
+		GUITexture arrow_right;
 		GUITexture arrow_left;
 		GameObject truck_1;
 		GameObject truck_2;
@@ -69,9 +69,9 @@ public class truckupgradeScript_Ram : MonoBehaviour
 				// tween.
 				iTween.MoveTo (title.gameObject, iTween.Hash ("x", 0.36f, "time", 1f));
 
-				arrow_rit = GameObject.Find ("arrowright").guiTexture;
-				arrow_rit.pixelInset = new Rect ((-(Screen.width * 0.093f)) / 2, (-(Screen.width * 0.136f)) / 2, Screen.width * 0.093f, Screen.width * 0.136f);
-				arrow_rit.transform.position = new Vector3 (0.9f, 0.5f, 0.2f);
+				arrow_right = GameObject.Find ("arrowright").guiTexture;
+				arrow_right.pixelInset = new Rect ((-(Screen.width * 0.093f)) / 2, (-(Screen.width * 0.136f)) / 2, Screen.width * 0.093f, Screen.width * 0.136f);
+				arrow_right.transform.position = new Vector3 (0.9f, 0.5f, 0.2f);
 
 				arrow_left = GameObject.Find ("arrowleft").guiTexture;
 				arrow_left.pixelInset = new Rect ((-(Screen.width * 0.093f)) / 2, (-(Screen.width * 0.136f)) / 2, Screen.width * 0.093f, Screen.width * 0.136f);
@@ -240,7 +240,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 				// set on press.
 				if (Input.GetMouseButtonUp (0)) {
 
-						arrow_rit.pixelInset = new Rect ((-(Screen.width * 0.093f)) / 2, (-(Screen.width * 0.136f)) / 2, Screen.width * 0.093f, Screen.width * 0.136f);
+						arrow_right.pixelInset = new Rect ((-(Screen.width * 0.093f)) / 2, (-(Screen.width * 0.136f)) / 2, Screen.width * 0.093f, Screen.width * 0.136f);
 						arrow_left.pixelInset = new Rect ((-(Screen.width * 0.093f)) / 2, (-(Screen.width * 0.136f)) / 2, Screen.width * 0.093f, Screen.width * 0.136f);
 						playbtn.pixelInset = new Rect ((-(Screen.width * 0.15f)) / 2, (-(Screen.width * 0.15f)) / 2, Screen.width * 0.15f, Screen.width * 0.15f);
 						buybtn.pixelInset = new Rect ((-(Screen.width * 0.15f)) / 2, (-(Screen.width * 0.15f)) / 2 / 2, Screen.width * 0.15f, Screen.width * 0.15f / 2);
@@ -255,7 +255,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 						}
 
 						// Next Vehicle Menu
-						if (arrow_rit.GetScreenRect ().Contains (Input.mousePosition) && arrow_rit.enabled) {
+						if (arrow_right.GetScreenRect ().Contains (Input.mousePosition) && arrow_right.enabled) {
 								if (cno < 4) {
 										cno++;
 								}
@@ -267,7 +267,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 										truck_2.transform.position = new Vector3 (-200f, 2f, 1f);
 										truck_3.transform.position = new Vector3 (-200f, 2f, 1f);
 										truck_4.transform.position = new Vector3 (-200f, 2f, 1f);
-										arrow_rit.enabled = true;
+										arrow_right.enabled = true;
 										arrow_left.enabled = false;
 										checkCondition (1);
 										break;
@@ -281,7 +281,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 										}
 										truck_3.transform.position = new Vector3 (-200f, 2f, 1f);
 										truck_4.transform.position = new Vector3 (-200f, 2f, 1f);
-										arrow_rit.enabled = true;
+										arrow_right.enabled = true;
 										arrow_left.enabled = true;
 										checkCondition (2);
 										break;
@@ -293,7 +293,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 												selectedBikeData.selectedbike = "truck3";
 										}
 										truck_4.transform.position = new Vector3 (-200f, 2f, 1f);
-										arrow_rit.enabled = true;
+										arrow_right.enabled = true;
 										arrow_left.enabled = true;
 										checkCondition (3);
 										break;
@@ -305,7 +305,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 										if (MenuScript_Ram.truck4purchased) {
 												selectedBikeData.selectedbike = "truck4";
 										}
-										arrow_rit.enabled = false;
+										arrow_right.enabled = false;
 
 										arrow_left.enabled = true;
 										checkCondition (4);
@@ -328,7 +328,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 										truck_3.transform.position = new Vector3 (-200f, 2f, 1f);
 										truck_4.transform.position = new Vector3 (-200f, 2f, 1f);
 										arrow_left.enabled = false;
-										arrow_rit.enabled = true;
+										arrow_right.enabled = true;
 										checkCondition (1);
 										break;
 								case 2:
@@ -341,7 +341,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 										truck_4.transform.position = new Vector3 (-200f, 2f, 1f);
 					
 										arrow_left.enabled = true;
-										arrow_rit.enabled = true;
+										arrow_right.enabled = true;
 										checkCondition (2);
 					
 										break;
@@ -354,7 +354,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 										}
 										truck_4.transform.position = new Vector3 (-200f, 2f, 1f);
 										arrow_left.enabled = true;
-										arrow_rit.enabled = true;
+										arrow_right.enabled = true;
 										checkCondition (3);
 										break;
 								case 4:
@@ -366,7 +366,7 @@ public class truckupgradeScript_Ram : MonoBehaviour
 												selectedBikeData.selectedbike = "truck4";
 										}
 										arrow_left.enabled = true;
-										arrow_rit.enabled = false;
+										arrow_right.enabled = false;
 										checkCondition (4);
 										break;
 								}
@@ -448,8 +448,8 @@ public class truckupgradeScript_Ram : MonoBehaviour
 						if (playbtn.GetScreenRect ().Contains (Input.mousePosition)) {
 								playbtn.pixelInset = new Rect ((-1.1f * (Screen.width * 0.15f)) / 2, (-1.1f * (Screen.width * 0.15f)) / 2, 1.1f * Screen.width * 0.15f, 1.1f * Screen.width * 0.15f);
 						}
-						if (arrow_rit.GetScreenRect ().Contains (Input.mousePosition) && arrow_rit.enabled) {
-								arrow_rit.pixelInset = new Rect ((-(Screen.width * 0.1f)) / 2, (-(Screen.width * 0.145f)) / 2, Screen.width * 0.1f, Screen.width * 0.145f);
+						if (arrow_right.GetScreenRect ().Contains (Input.mousePosition) && arrow_right.enabled) {
+								arrow_right.pixelInset = new Rect ((-(Screen.width * 0.1f)) / 2, (-(Screen.width * 0.145f)) / 2, Screen.width * 0.1f, Screen.width * 0.145f);
 						}
 						if (arrow_left.GetScreenRect ().Contains (Input.mousePosition) && arrow_left.enabled) {
 								arrow_left.pixelInset = new Rect ((-(Screen.width * 0.1f)) / 2, (-(Screen.width * 0.145f)) / 2, Screen.width * 0.1f, Screen.width * 0.145f);
