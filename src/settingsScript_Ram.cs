@@ -6,7 +6,7 @@ using UnityEngine;
 public class settingsScript_Ram : MonoBehaviour 
 {
 
-	GUITexture background,bgframe,title_sett,soundicon_title, reset_title,backbtn,resetbtn,soundofficon,soundonicon,ratebtnn;
+	GUITexture background,bgframe,title_sett,soundicon_title, reset_title,backbtn,resetbtn,soundofficon,soundonicon,ratebtn;
 		
 	// Use this for initialization
 	void Start () 
@@ -29,10 +29,10 @@ public class settingsScript_Ram : MonoBehaviour
 		backbtn.transform.position = new Vector3(0.42f,-1.02f,0.2f);
 		iTween.MoveTo(backbtn.gameObject,iTween.Hash("y" , 0.02f,"delay" , 1.2,"easeType" ,"easeOutBack"));
 
-		ratebtnn = GameObject.Find("rate_btn").guiTexture;
-		ratebtnn.pixelInset = new Rect(0 , 0 , Screen.width*0.15f , Screen.height*0.15f);
-		ratebtnn.transform.position = new Vector3(0.86f,-1.0f,0.4f);
-		iTween.MoveTo(ratebtnn.gameObject,iTween.Hash("y" , 0.87,"delay" , 1.0f,"time" , 0.5f));
+		ratebtn = GameObject.Find("rate_btn").guiTexture;
+		ratebtn.pixelInset = new Rect(0 , 0 , Screen.width*0.15f , Screen.height*0.15f);
+		ratebtn.transform.position = new Vector3(0.86f,-1.0f,0.4f);
+		iTween.MoveTo(ratebtn.gameObject,iTween.Hash("y" , 0.87,"delay" , 1.0f,"time" , 0.5f));
 
 		reset_title = GameObject.Find("resettext_title").guiTexture;
 		reset_title.pixelInset = new Rect(0 , 0 , Screen.width*0.22f , Screen.width*0.058f);
@@ -107,7 +107,7 @@ public class settingsScript_Ram : MonoBehaviour
 				JControlledCar.currentlevel = 1;
 			}
 
-			if(ratebtnn.GetScreenRect().Contains(Input.mousePosition))
+			if(ratebtn.GetScreenRect().Contains(Input.mousePosition))
 			{
 				Application.OpenURL("");
 			}
